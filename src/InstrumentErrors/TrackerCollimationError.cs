@@ -1,0 +1,15 @@
+/*
+ * Tracker collimation error; it adds only an interface marker to the base angles.
+ */
+using Brimeto.Ssi.Interfaces.TotalStation.Corrections;
+
+namespace Brimeto.Ssi.DriverCommon.Interfaces.TotalStation.InstrumentErrors
+{
+	public class TrackerCollimationError : CollimationErrorBase, ITrackerCollimationError
+	{
+		public TrackerCollimationError(double horizontalAngle, double verticalAngle)
+			: base(horizontalAngle, verticalAngle)
+		{
+		}
+	}
+}
