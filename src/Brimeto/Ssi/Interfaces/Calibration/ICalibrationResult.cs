@@ -1,0 +1,10 @@
+namespace Brimeto.Ssi.Interfaces.Calibration
+{
+    /// <summary>
+    /// A value a calibration found.
+    /// </summary>
+    public interface ICalibrationResult
+    {
+        CalibrationResultType CalibrationResultType { get; }
+    }
+}

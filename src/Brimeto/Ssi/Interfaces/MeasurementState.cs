@@ -1,0 +1,11 @@
+namespace Brimeto.Ssi.Interfaces
+{
+    /// <summary>
+    /// State of a measurement.
+    /// </summary>
+    public enum MeasurementState
+    {
+        Complete,
+        Measuring
+    }
+}

@@ -1,0 +1,24 @@
+using System;
+using System.Collections.Generic;
+
+namespace Brimeto.Ssi.Interfaces.TotalStation
+{
+    /// <summary>
+    /// Reads and sets the track light.
+    /// </summary>
+    public interface ISsiTrackLight : ISsiInterface
+    {
+        IEnumerable<TrackLightState> ListSupportedTrackLightStates();
+        bool IsSupported(TrackLightState state);
+        TrackLightState GetTrackLightState();
+        void SetTrackLightState(TrackLightState state);
+
+        IAsyncResult BeginGetTrackLightState(AsyncCallback callback, object state);
+        IAsyncResult BeginGetTrackLightState(AsyncCallback callback);
+        TrackLightState EndGetTrackLightState(IAsyncResult asyncResult);
+
+        IAsyncResult BeginSetTrackLightState(TrackLightState trackLightState, AsyncCallback callback, object state);
+        IAsyncResult BeginSetTrackLightState(TrackLightState trackLightState, AsyncCallback callback);
+        void EndSetTrackLightState(IAsyncResult asyncResult);
+    }
+}

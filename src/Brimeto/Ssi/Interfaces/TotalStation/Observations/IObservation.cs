@@ -1,0 +1,9 @@
+namespace Brimeto.Ssi.Interfaces.TotalStation.Observations
+{
+    /// <summary>
+    /// Marks an observation record.
+    /// </summary>
+    public interface IObservation
+    {
+    }
+}

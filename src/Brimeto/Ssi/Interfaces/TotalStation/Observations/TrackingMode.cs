@@ -1,0 +1,11 @@
+namespace Brimeto.Ssi.Interfaces.TotalStation.Observations
+{
+    /// <summary>
+    /// Speed of tracking.
+    /// </summary>
+    public enum TrackingMode
+    {
+        Standard,
+        Fast
+    }
+}

@@ -1,0 +1,12 @@
+namespace Brimeto.Ssi.Interfaces.TotalStation.Observations
+{
+    /// <summary>
+    /// State of tracking.
+    /// </summary>
+    public enum TrackingState
+    {
+        Unknown,
+        Tracking,
+        Stopped
+    }
+}

@@ -1,0 +1,11 @@
+namespace Brimeto.Ssi.Interfaces.TotalStation.Search
+{
+    /// <summary>
+    /// View direction of a search.
+    /// </summary>
+    public enum SearchView
+    {
+        Front,
+        Back
+    }
+}

@@ -1,0 +1,11 @@
+namespace Brimeto.Ssi.Interfaces.TotalStation.ServoFocusAdvanced
+{
+    /// <summary>
+    /// State of the servo focus.
+    /// </summary>
+    public enum ServoFocusState
+    {
+        Idle,
+        Focusing
+    }
+}

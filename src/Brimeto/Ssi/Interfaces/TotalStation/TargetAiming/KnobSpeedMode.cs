@@ -1,0 +1,11 @@
+namespace Brimeto.Ssi.Interfaces.TotalStation.TargetAiming
+{
+    /// <summary>
+    /// Speed of the aiming knobs.
+    /// </summary>
+    public enum KnobSpeedMode
+    {
+        Slow,
+        Fast
+    }
+}

@@ -1,0 +1,9 @@
+namespace Brimeto.Ssi.Interfaces.TotalStation.Targets
+{
+    /// <summary>
+    /// A MultiTrack machine control target.
+    /// </summary>
+    public interface IBrimetoMultiTrackMachineControlTarget : IPrismIdTarget
+    {
+    }
+}

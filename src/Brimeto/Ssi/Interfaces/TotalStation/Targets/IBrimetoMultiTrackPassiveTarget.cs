@@ -1,0 +1,9 @@
+namespace Brimeto.Ssi.Interfaces.TotalStation.Targets
+{
+    /// <summary>
+    /// A MultiTrack prism without an ID.
+    /// </summary>
+    public interface IBrimetoMultiTrackPassiveTarget : IPrismAdvancedTarget
+    {
+    }
+}

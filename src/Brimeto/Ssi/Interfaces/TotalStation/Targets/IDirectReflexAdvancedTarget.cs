@@ -1,0 +1,14 @@
+namespace Brimeto.Ssi.Interfaces.TotalStation.Targets
+{
+    /// <summary>
+    /// A direct reflex target with a search range within its limits.
+    /// </summary>
+    public interface IDirectReflexAdvancedTarget : IDirectReflexTarget
+    {
+        bool UseWeakSignal { get; set; }
+        double DRSearchRangeMinLimit { get; }
+        double DRSearchRangeMaxLimit { get; }
+        double DRSearchRangeMin { get; set; }
+        double DRSearchRangeMax { get; set; }
+    }
+}

@@ -1,0 +1,9 @@
+namespace Brimeto.Ssi.Interfaces.TotalStation.Targets
+{
+    /// <summary>
+    /// A prism for finelock.
+    /// </summary>
+    public interface IPrismFinelockTarget : IPrismTarget
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace Brimeto.Ssi.Interfaces.TotalStation.Targets
+{
+    /// <summary>
+    /// A reflective foil sticker.
+    /// </summary>
+    public interface IReflectiveFoilStickerTarget : IPrismAdvancedTarget
+    {
+    }
+}

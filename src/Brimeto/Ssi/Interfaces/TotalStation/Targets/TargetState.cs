@@ -1,0 +1,11 @@
+namespace Brimeto.Ssi.Interfaces.TotalStation.Targets
+{
+    /// <summary>
+    /// State of a target.
+    /// </summary>
+    public enum TargetState
+    {
+        Unknown,
+        Prism
+    }
+}
