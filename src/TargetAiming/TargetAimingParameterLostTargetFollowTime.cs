@@ -32,9 +32,9 @@ namespace Brimeto.Ssi.DriverCommon.Interfaces.TotalStation.TargetAiming
         /// <param name="lostTargetFollowTime">Value of "LostTargetFollowTime" (in sec)</param>
         public TargetAimingParameterLostTargetFollowTime(double lostTargetFollowTime)
         {
-            // The minimum and maximum are never set on this path and stay at zero, so this only
-            // succeeds for a value of exactly zero; any other value throws.
-            LostTargetFollowTime = lostTargetFollowTime;
+            // The minimum and maximum are never set on this path and stay at zero, so the value is
+            // written to the field directly, not through the checked setter.
+            _lostTargetFollowTime = lostTargetFollowTime;
         }
 
         /// <summary>
