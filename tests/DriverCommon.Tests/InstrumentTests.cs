@@ -1,24 +1,13 @@
-using System.Collections.Generic;
-using Brimeto.Ssi.DriverCommon.Interfaces.TotalStation;
 using Brimeto.Ssi.Interfaces.TotalStation;
 using Xunit;
 
 namespace Brimeto.Ssi.DriverCommon.Tests
 {
+    /// <summary>
+    /// The simple instrument controls, each driven by the host through its interface.
+    /// </summary>
     public class InstrumentTests
     {
-        private class FaceDriver : SsiFaceBase
-        {
-            public InstrumentFace[] Faces = { InstrumentFace.Face1, InstrumentFace.Face2 };
-            private InstrumentFace _face = InstrumentFace.Face1;
-
-            public override IEnumerable<InstrumentFace> ListSupportedInstrumentFaces() => Faces;
-
-            public override InstrumentFace GetFace() => _face;
-
-            public override void ChangeFace() => _face = _face == InstrumentFace.Face1 ? InstrumentFace.Face2 : InstrumentFace.Face1;
-        }
-
         [Fact]
         public void Job01_ChangeFace()
         {
@@ -31,6 +20,79 @@ namespace Brimeto.Ssi.DriverCommon.Tests
             Assert.Equal(InstrumentFace.Face2, face.GetFace());
             face.EndChangeFace(face.BeginChangeFace(null));
             Assert.Equal(InstrumentFace.Face1, face.EndGetFace(face.BeginGetFace(null)));
+        }
+
+        [Fact]
+        public void Job02_HorizontalAngleOffset()
+        {
+            ISsiHorizontalAngleAdjustment adjustment = new AngleAdjustmentDriver();
+            Assert.Same(InterfaceTypeTotalStation.HorizontalAngleAdjustment, adjustment.InterfaceType);
+
+            adjustment.SetHorizontalAngleOffset(0.5);
+            Assert.Equal(0.5, adjustment.GetHorizontalAngleOffset());
+            adjustment.EndSetHorizontalAngleOffset(adjustment.BeginSetHorizontalAngleOffset(1.25, null));
+            Assert.Equal(1.25, adjustment.EndGetHorizontalAngleOffset(adjustment.BeginGetHorizontalAngleOffset(null)));
+        }
+
+        [Fact]
+        public void Job04_LaserPlummetBrightness()
+        {
+            ISsiLaserPlummet plummet = new LaserPlummetDriver();
+            Assert.Same(InterfaceTypeTotalStation.LaserPlummet, plummet.InterfaceType);
+
+            plummet.SetBrightness(2);
+            Assert.Equal(2, plummet.GetBrightness());
+            plummet.EndSetBrightness(plummet.BeginSetBrightness(4, null));
+            Assert.Equal(4, plummet.EndGetBrightness(plummet.BeginGetBrightness(null)));
+        }
+
+        [Fact]
+        public void Job05_ReticleBrightness()
+        {
+            ISsiReticle reticle = new ReticleDriver();
+            Assert.Same(InterfaceTypeTotalStation.Reticle, reticle.InterfaceType);
+
+            reticle.SetReticleBrightness(1);
+            Assert.Equal(1, reticle.GetReticleBrightness());
+            reticle.EndSetReticleBrightness(reticle.BeginSetReticleBrightness(3, null));
+            Assert.Equal(3, reticle.EndGetReticleBrightness(reticle.BeginGetReticleBrightness(null)));
+        }
+
+        [Fact]
+        public void Job06_FocusBySlopeDistance()
+        {
+            var driver = new ServoFocusDriver();
+            ISsiServoFocus focus = driver;
+            Assert.Same(InterfaceTypeTotalStation.ServoFocus, focus.InterfaceType);
+
+            focus.SetFocusDistance(12.5);
+            Assert.Equal(12.5, driver.FocusDistance);
+            focus.EndSetFocusDistance(focus.BeginSetFocusDistance(40, null));
+            Assert.Equal(40, driver.FocusDistance);
+        }
+
+        [Fact]
+        public void Job08_ScanTargetId()
+        {
+            ISsiTargetIdScanning scanning = new TargetIdScanningDriver();
+            Assert.Same(InterfaceTypeTotalStation.TargetIdScanning, scanning.InterfaceType);
+
+            Assert.Equal(7, scanning.ScanTargetId());
+            Assert.Equal(7, scanning.EndScanTargetId(scanning.BeginScanTargetId(null)));
+        }
+
+        [Fact]
+        public void Job09_TrackLight()
+        {
+            ISsiTrackLight trackLight = new TrackLightDriver();
+            Assert.Same(InterfaceTypeTotalStation.TrackLight, trackLight.InterfaceType);
+            Assert.Equal(new[] { TrackLightState.Off, TrackLightState.On }, trackLight.ListSupportedTrackLightStates());
+            Assert.True(trackLight.IsSupported(TrackLightState.On));
+
+            trackLight.SetTrackLightState(TrackLightState.On);
+            Assert.Equal(TrackLightState.On, trackLight.GetTrackLightState());
+            trackLight.EndSetTrackLightState(trackLight.BeginSetTrackLightState(TrackLightState.Off, null));
+            Assert.Equal(TrackLightState.Off, trackLight.EndGetTrackLightState(trackLight.BeginGetTrackLightState(null)));
         }
     }
 }
