@@ -1,4 +1,5 @@
 using System;
+using System.Diagnostics;
 using System.Linq;
 using System.Reflection;
 using Brimeto.Ssi.DriverCommon.Interfaces.TotalStation;
@@ -71,6 +72,7 @@ namespace Brimeto.Ssi.DriverCommon.Tests
             Assert.Equal("Copyright (c) 2023, Brimeto Inc.", assembly.GetCustomAttribute<AssemblyCopyrightAttribute>().Copyright);
             Assert.Equal("2023.1.26696.79", assembly.GetCustomAttribute<AssemblyFileVersionAttribute>().Version);
             Assert.Equal(new Version(2023, 1, 26696, 79), assembly.GetName().Version);
+            Assert.Equal("2023.1.26696.79", FileVersionInfo.GetVersionInfo(assembly.Location).ProductVersion);
         }
     }
 }
