@@ -141,7 +141,7 @@ namespace Brimeto.Ssi.DriverCommon.Interfaces.TotalStation.Search
         public virtual IAsyncResult BeginSearch(IEnumerable<ISearchParameter> parameter, AsyncCallback callback)
         {
             // Forwards with a null state object.
-            return BeginSearch(parameter, callback, (object)null);
+            return BeginSearch(parameter, callback, null);
         }
 
         /// <summary>
@@ -174,7 +174,7 @@ namespace Brimeto.Ssi.DriverCommon.Interfaces.TotalStation.Search
         /// </summary>
         public virtual IAsyncResult BeginCancelSearch(AsyncCallback callback)
         {
-            return BeginCancelSearch(callback, (object)null);
+            return BeginCancelSearch(callback, null);
         }
 
         /// <summary>

@@ -113,7 +113,7 @@ namespace Brimeto.Ssi.DriverCommon.Interfaces.TotalStation.Search
         public virtual IAsyncResult BeginSearch(ISearchParameter parameter, AsyncCallback callback)
         {
             // Forwards with a null state object.
-            return BeginSearch(parameter, callback, (object)null);
+            return BeginSearch(parameter, callback, null);
         }
 
         /// <summary>
@@ -145,7 +145,7 @@ namespace Brimeto.Ssi.DriverCommon.Interfaces.TotalStation.Search
         /// </summary>
         public virtual IAsyncResult BeginCancelSearch(AsyncCallback callback)
         {
-            return BeginCancelSearch(callback, (object)null);
+            return BeginCancelSearch(callback, null);
         }
 
         /// <summary>
