@@ -96,13 +96,12 @@ namespace Brimeto.Ssi.DriverCommon.Interfaces.TotalStation
         }
 
         /// <summary>
-        /// Copies the delegate to a local first, so an unsubscribe on another thread between the
-        /// null check and the call cannot cause a null reference.
+        /// The null-conditional reads the delegate once, so an unsubscribe on another thread
+        /// between the null check and the call cannot cause a null reference.
         /// </summary>
         private void OnStreamingStateChanged(object sender, StreamingStateChangedEventArgs e)
         {
-            var handler = StreamingStateChanged;
-            handler?.Invoke(sender, e);
+            StreamingStateChanged?.Invoke(sender, e);
         }
 
         /// <summary>
@@ -111,8 +110,7 @@ namespace Brimeto.Ssi.DriverCommon.Interfaces.TotalStation
         /// </summary>
         protected virtual void OnIdleAnglesChanged(object sender, IdleAnglesEventArgs e)
         {
-            var handler = IdleAnglesChanged;
-            handler?.Invoke(sender, e);
+            IdleAnglesChanged?.Invoke(sender, e);
         }
     }
 }

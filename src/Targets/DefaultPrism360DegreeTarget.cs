@@ -44,9 +44,8 @@ namespace Brimeto.Ssi.DriverCommon.Interfaces.TotalStation.Targets
             get => _targetLockMode;
             set
             {
-                // ToList builds a new list on every set; an empty supported list rejects every
-                // value, so construction itself fails.
-                if (!_supportedTargetLockModes.ToList().Contains(value))
+                // An empty supported list rejects every value, so construction itself fails.
+                if (!_supportedTargetLockModes.Contains(value))
                 {
                     // The initial lock mode goes through this same check, so an unsupported
                     // initial value fails the whole construction.

@@ -92,12 +92,9 @@ namespace Brimeto.Ssi.DriverCommon.Interfaces.TotalStation.Targets
         /// <param name="newTarget">Target that was last changed.</param>
         protected virtual void OnTargetChanged(ITarget newTarget)
         {
-            // Args are built before reading the handler so each subscriber sees the same instance.
-            TargetChangedEventArgs e = new TargetChangedEventArgs(newTarget);
-            // Copying the delegate to a local avoids a race where the last subscriber detaches
-            // between the null check and the call.
-            EventHandler<TargetChangedEventArgs> handler = TargetChanged;
-            handler?.Invoke(this, e);
+            // The null-conditional reads the delegate once, which avoids a race where the last
+            // subscriber detaches between the null check and the call.
+            TargetChanged?.Invoke(this, new TargetChangedEventArgs(newTarget));
         }
     }
 }
