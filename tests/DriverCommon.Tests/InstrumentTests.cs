@@ -9,7 +9,7 @@ namespace Brimeto.Ssi.DriverCommon.Tests
     public class InstrumentTests
     {
         [Fact]
-        public void Job01_ChangeFace()
+        public void ChangeFace()
         {
             ISsiFace face = new FaceDriver();
             Assert.Same(InterfaceTypeTotalStation.Face, face.InterfaceType);
@@ -23,7 +23,7 @@ namespace Brimeto.Ssi.DriverCommon.Tests
         }
 
         [Fact]
-        public void Job02_HorizontalAngleOffset()
+        public void HorizontalAngleOffset()
         {
             ISsiHorizontalAngleAdjustment adjustment = new AngleAdjustmentDriver();
             Assert.Same(InterfaceTypeTotalStation.HorizontalAngleAdjustment, adjustment.InterfaceType);
@@ -35,7 +35,7 @@ namespace Brimeto.Ssi.DriverCommon.Tests
         }
 
         [Fact]
-        public void Job04_LaserPlummetBrightness()
+        public void LaserPlummetBrightness()
         {
             ISsiLaserPlummet plummet = new LaserPlummetDriver();
             Assert.Same(InterfaceTypeTotalStation.LaserPlummet, plummet.InterfaceType);
@@ -47,7 +47,7 @@ namespace Brimeto.Ssi.DriverCommon.Tests
         }
 
         [Fact]
-        public void Job05_ReticleBrightness()
+        public void ReticleBrightness()
         {
             ISsiReticle reticle = new ReticleDriver();
             Assert.Same(InterfaceTypeTotalStation.Reticle, reticle.InterfaceType);
@@ -59,7 +59,7 @@ namespace Brimeto.Ssi.DriverCommon.Tests
         }
 
         [Fact]
-        public void Job06_FocusBySlopeDistance()
+        public void FocusBySlopeDistance()
         {
             var driver = new ServoFocusDriver();
             ISsiServoFocus focus = driver;
@@ -72,7 +72,7 @@ namespace Brimeto.Ssi.DriverCommon.Tests
         }
 
         [Fact]
-        public void Job08_ScanTargetId()
+        public void ScanTargetId()
         {
             ISsiTargetIdScanning scanning = new TargetIdScanningDriver();
             Assert.Same(InterfaceTypeTotalStation.TargetIdScanning, scanning.InterfaceType);
@@ -82,7 +82,7 @@ namespace Brimeto.Ssi.DriverCommon.Tests
         }
 
         [Fact]
-        public void Job09_TrackLight()
+        public void TrackLight()
         {
             ISsiTrackLight trackLight = new TrackLightDriver();
             Assert.Same(InterfaceTypeTotalStation.TrackLight, trackLight.InterfaceType);

@@ -18,7 +18,7 @@ namespace Brimeto.Ssi.DriverCommon.Tests
     public class MeasurementTests
     {
         [Fact]
-        public void Job10_MeasureWithSettings()
+        public void MeasureWithSettings()
         {
             var driver = new MeasurementDriver();
             ISsiMeasurement measurement = driver;
@@ -45,7 +45,7 @@ namespace Brimeto.Ssi.DriverCommon.Tests
         }
 
         [Fact]
-        public void Job11_MeasurePoints_ResultsReachDataOnlyWhileMeasuring()
+        public void MeasurePoints_ResultsReachDataOnlyWhileMeasuring()
         {
             var driver = new MeasurePointsDriver();
             ISsiMeasurePoints measurePoints = driver;
@@ -65,7 +65,7 @@ namespace Brimeto.Ssi.DriverCommon.Tests
         }
 
         [Fact]
-        public void Job13_TrackATarget()
+        public void TrackATarget()
         {
             var driver = new TrackingDriver();
             ISsiTracking tracking = driver;
@@ -91,7 +91,7 @@ namespace Brimeto.Ssi.DriverCommon.Tests
         }
 
         [Fact]
-        public void Job14_ObservationContainer_PicksObservationsByType()
+        public void ObservationContainer_PicksObservationsByType()
         {
             var first = new DistanceObservation(10);
             var source = new List<IObservation>

@@ -24,7 +24,7 @@ namespace Brimeto.Ssi.DriverCommon.Tests
     public class RecordsTests
     {
         [Fact]
-        public void Job20_InstrumentValuesAreTypedRecordsAHostCanTellApart()
+        public void InstrumentValuesAreTypedRecordsAHostCanTellApart()
         {
             ICalibrationRequirement[] requirements = { new CalibrationRequirementSlopeDistance(2, 200), new CalibrationRequirementVerticalAngle(1.4, 1.7) };
             Assert.Equal(new[] { CalibrationRequirementTypeTotalstation.SlopeDistance, CalibrationRequirementTypeTotalstation.VerticalAngle }, requirements.Select(r => r.Type));
@@ -63,7 +63,7 @@ namespace Brimeto.Ssi.DriverCommon.Tests
         }
 
         [Fact]
-        public void Job21_AssemblyCarriesCommonAssemblyInfo()
+        public void AssemblyCarriesCommonAssemblyInfo()
         {
             Assembly assembly = typeof(SsiFaceBase).Assembly;
 

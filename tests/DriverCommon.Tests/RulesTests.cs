@@ -19,7 +19,7 @@ using Xunit;
 namespace Brimeto.Ssi.DriverCommon.Tests
 {
     /// <summary>
-    /// The rules the jobs rest on: inclusive limits, supported lists, and state events.
+    /// The rules the bases and records rest on: inclusive limits, supported lists, and state events.
     /// </summary>
     public class RulesTests
     {

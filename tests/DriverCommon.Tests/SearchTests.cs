@@ -15,7 +15,7 @@ namespace Brimeto.Ssi.DriverCommon.Tests
     public class SearchTests
     {
         [Fact]
-        public void Job15_SearchForATarget_CancelWhileItRuns()
+        public void SearchForATarget_CancelWhileItRuns()
         {
             ISsiSearch search = new SearchDriver();
             Assert.Same(InterfaceTypeTotalStation.Search, search.InterfaceType);
@@ -46,7 +46,7 @@ namespace Brimeto.Ssi.DriverCommon.Tests
         }
 
         [Fact]
-        public void Job16_SearchForSeveralTargets()
+        public void SearchForSeveralTargets()
         {
             ISsiMultiTargetSearch search = new MultiTargetSearchDriver();
             Assert.Same(InterfaceTypeTotalStation.MultiTargetSearch, search.InterfaceType);

@@ -15,7 +15,7 @@ namespace Brimeto.Ssi.DriverCommon.Tests
     public class SettingsTests
     {
         [Fact]
-        public void Job07_AdvancedServoFocus()
+        public void AdvancedServoFocus()
         {
             ISsiServoFocusAdvanced focus = new ServoFocusAdvancedDriver();
             Assert.Same(InterfaceTypeTotalStation.ServoFocusAdvanced, focus.InterfaceType);
@@ -43,7 +43,7 @@ namespace Brimeto.Ssi.DriverCommon.Tests
         }
 
         [Fact]
-        public void Job17_ConfigureTheRadio()
+        public void ConfigureTheRadio()
         {
             ISsiRadioConfigurationTS radio = new RadioDriver();
             Assert.Same(InterfaceTypeTotalStation.RadioConfigurationTS, radio.InterfaceType);
@@ -62,7 +62,7 @@ namespace Brimeto.Ssi.DriverCommon.Tests
         }
 
         [Fact]
-        public void Job18_TargetAiming()
+        public void TargetAiming()
         {
             ISsiTargetAimingBeta aiming = new AimingDriver();
             Assert.Same(InterfaceTypeTotalStation.TargetAiming, aiming.InterfaceType);

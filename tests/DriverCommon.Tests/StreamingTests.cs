@@ -14,7 +14,7 @@ namespace Brimeto.Ssi.DriverCommon.Tests
     public class StreamingTests
     {
         [Fact]
-        public void Job03_StreamIdleAngles()
+        public void StreamIdleAngles()
         {
             ISsiIdleAngles idleAngles = new IdleAnglesDriver();
             Assert.Same(InterfaceTypeTotalStation.IdleAngles, idleAngles.InterfaceType);
@@ -36,7 +36,7 @@ namespace Brimeto.Ssi.DriverCommon.Tests
         [Theory]
         [InlineData(false)]
         [InlineData(true)]
-        public void Job03_SynchronizedStopWaitsForAPendingStart(bool startThrows)
+        public void SynchronizedStopWaitsForAPendingStart(bool startThrows)
         {
             var driver = new SynchronizedIdleAnglesDriver { StartFailure = startThrows ? new InvalidOperationException("no stream") : null };
             ISsiIdleAngles idleAngles = driver;
@@ -61,7 +61,7 @@ namespace Brimeto.Ssi.DriverCommon.Tests
         }
 
         [Fact]
-        public void Job12_StreamIdleData()
+        public void StreamIdleData()
         {
             ISsiIdleData idleData = new IdleDataDriver();
             Assert.Same(InterfaceTypeTotalStation.IdleData, idleData.InterfaceType);

@@ -15,7 +15,7 @@ namespace Brimeto.Ssi.DriverCommon.Tests
         private static readonly WorkingMode[] Modes = { WorkingMode.Fast, WorkingMode.Standard, WorkingMode.Exact };
 
         [Fact]
-        public void Job19_GetSetAndCreateTargets()
+        public void GetSetAndCreateTargets()
         {
             ISsiTargets targets = new TargetsDriver();
             Assert.Same(InterfaceTypeTotalStation.Target, targets.InterfaceType);
